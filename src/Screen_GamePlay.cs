@@ -170,6 +170,13 @@ public class Screen_GamePlay : GenericScreen
 		GUI.DrawTexture(new Rect(x + 2, 28, (( HealthBarFront.width/ QuestionTotal) * (Player.OutOf)), HealthBarFront.height), HealthBarFront);
 
 	
+		// Flip Button: turns the card and opens its question
+		if (FlipEnabled && GUI.Button(new Rect((1280f - FlipButton.width) / 2f, 600, FlipButton.width, FlipButton.height), new GUIContent(FlipButton)))
+		{
+			Player.CardUp = true;
+			GameManager.Instance.CurrentScreen = GameManager.Screens.Question;
+		}
+
 		// Game Progress Marker
 		if (LevelProgress != null && Player.InPlay)
 		{

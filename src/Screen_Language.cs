@@ -135,7 +135,7 @@ public class Screen_Language : GenericScreen
 			float flag_height = (Loader.Instance.Flags[i].height);	
 				
 				            //Flag Widths
-	       float FW = (Loader.Instance.Flags[i].width) * (Loader.Instance.StringLanguage.Count) + (Loader.Instance.StringLanguage.Count -20);
+	       float FW = (Loader.Instance.Flags[i].width) * (Loader.Instance.StringLanguage.Count) + (Loader.Instance.StringLanguage.Count - 1) * 20;
 		    FW = ((1280 - FW) /2 + i * 20 + flag_width * i); 		
 			   if (GUI.Button(new Rect(FW, FlagOffset, flag_width, flag_height), content, LanguageTextStyle))
 			     {

@@ -141,10 +141,10 @@ public class Screen_Win : GenericScreen
         else
            return;
 
-        if (CurrentScreen == GameManager.Screens.Lose && Player.TTS)
+        if (CurrentScreen == GameManager.Screens.Win && Player.TTS)
         {
             string scenarioToSpeak = string.Empty;
-            Screen_Lose_Data data = Loader.ScreenDataText.LoseData;
+            Screen_Win_Data data = Loader.ScreenDataText.WinData;
             scenarioToSpeak = data.Title + data.Info + data.Score + ": " + Player.Score.ToString() + " out of " + Player.OutOf.ToString();
             print("TTS Windows");
             VoiceSpeaker.Speak(scenarioToSpeak);
