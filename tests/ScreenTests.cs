@@ -39,7 +39,7 @@ public class ScreenTests
 	public void OptionsSlidersSetTheLevelsAndVoiceAndShowThemAgainOnEntry()
 	{
 		string output = Run(Play, "click 1220 40", Audio, "click 540 200", "click 740 360", "click 440 520", "click 800 680", Back, Audio, Back, Back, ReadAloud);
-		InOrder(output, "\"Pause Menu\"", "\"Audio Settings\"", "Slider    (440, 170, 400, 80) 0.25\nLabel     (480, 280, 200, 20) \"Effects\"\nSlider    (440, 330, 400, 80) 0.75\n" +
+		InOrder(output, "\"Pause Menu\"", "\"Audio Settings\"", "\"Pause Menu\"", "\"Audio Settings\"", "Slider    (440, 170, 400, 80) 0.25\nLabel     (480, 280, 200, 20) \"Effects\"\nSlider    (440, 330, 400, 80) 0.75\n" +
 			"Label     (480, 440, 200, 20) \"Interface\"\nSlider    (440, 490, 400, 80) 0\nLabel     (480, 600, 200, 20) \"TTS Voice Number : : 2\"\nSlider    (440, 650, 400, 80) 2\n", "\"Pause Menu\"", "VoiceSpeaker (it)");
 	}
 

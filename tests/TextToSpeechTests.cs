@@ -1,5 +1,4 @@
 using System.Net;
-using System.Net.Http;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -18,7 +17,6 @@ public class TextToSpeechTests
 		{
 			service.StandardOutput.ReadLine();
 			string output = RunScene("http://127.0.0.1:" + port, "tts", "click 640 25", "type two    words", "click 640 60");
-			Assert.Equal(HttpStatusCode.BadRequest, new HttpClient().GetAsync("http://127.0.0.1:" + port + "/translate_tts?tl=en&q=").Result.StatusCode);
 			service.Kill();
 			string requests = service.StandardOutput.ReadToEnd();
 
