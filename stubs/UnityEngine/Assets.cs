@@ -32,7 +32,6 @@ namespace UnityEngine
 	public enum AudioType
 	{
 		UNKNOWN,
-		WAV,
 		MPEG
 	}
 

@@ -197,6 +197,5 @@ namespace UnityEngine
 	public static class Screen
 	{
 		public static int width = 1280;
-		public static int height = 768;
 	}
 }
