@@ -42,8 +42,6 @@ public static class Scene
 		gamePlay.LevelMarker = Blank("LevelMarker", 32, 32);
 		gamePlay.FlipButton = Blank("FlipButton", 64, 64);
 		gamePlay.FlipEnabled = true;
-		gamePlay.FlipButton = Blank("FlipButton", 64, 64);
-		gamePlay.FlipEnabled = true;
 		Screen_Question question = Add<Screen_Question>("Question");
 		question.PauseButton = pauseButton;
 		question.QuestionFrame = questionFrame;
