@@ -18,6 +18,7 @@ public class GoogleTextToSpeech : MonoBehaviour
 		
 		audio.clip = www.GetAudioClip(false,false,AudioType.MPEG);		
 		audio.Play();
+		www.Dispose();
 	}
 	
 	void OnGUI()

@@ -77,16 +77,13 @@ public class Screen_Feedback : GenericScreen
 		
 		base.OnCustomGUI();
 		
-		// This repeats the guard above, and the base custom GUI runs a second time below, so base
-		// drawing happens twice per pass.
+		// This repeats the guard above.
 		if (!DataLoaded || GenericScreen.CurrentScreen != ThisScreen)
 		{
 			return;
 		}
 		
 		Screen_Question_Data data = Loader.ScreenDataText.QuestionData;
-		
-		base.OnCustomGUI();
 
 		// An empty quiz topic falls back to the question screen title.
 		string currTopic = QuestionManager.Instance.QuizTopic==string.Empty ? data.Title : QuestionManager.Instance.QuizTopic;

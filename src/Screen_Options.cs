@@ -113,7 +113,7 @@ public class Screen_Options : GenericScreen
 
         //Text To Speech Number Slider
 
-        GUI.Label(new Rect(remainSpace + 40, 600, 200, 20), data.TTSVoice + " : " + (int)vnSlider  , MicroTextStyle);
+        GUI.Label(new Rect(remainSpace + 40, 600, 200, 20), data.TTSVoice + " " + (int)vnSlider  , MicroTextStyle);
         // The int cast snaps the slider to whole voice numbers from 0 to voice_nb_max - 1. For
         // example, voice_nb_max 4 allows 0 to 3.
         vnSlider = (int)GUI.HorizontalSlider(new Rect(remainSpace, 650, SliderWidth, SliderHeight), vnSlider, 0.0f, ((VoiceSpeaker.voice_nb_max) - 1), SlideStyle, ThumbStyle);

@@ -96,10 +96,11 @@ public class Screen_Win : GenericScreen
         if (GUI.Button(new Rect(centerX, Button1Offset, WinButton.width, WinButton.height), TryAgainIcon, WinButtonTextStlye))
         {
 				print ("Scores Reset");
-				// Score and count are cleared before returning to the menu, so the next round
-				// starts at 0/0.
+				// Score, count and the in-play flag are cleared before returning to the menu, so the
+				// next round starts at 0/0.
 				Player.Score = 0;
 				Player.OutOf =0;
+				Player.InPlay = false;
                 
                 
                 AudioManager.Instance.SetInterfaceAudioSource("ButtonPressed");

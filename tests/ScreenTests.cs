@@ -40,7 +40,7 @@ public class ScreenTests
 	{
 		string output = Run(Play, "click 1220 40", Audio, "click 540 200", "click 740 360", "click 440 520", "click 800 680", Back, Audio, Back, Back, ReadAloud);
 		InOrder(output, "\"Pause Menu\"", "\"Audio Settings\"", "\"Pause Menu\"", "\"Audio Settings\"", "Slider    (440, 170, 400, 80) 0.25\nLabel     (480, 280, 200, 20) \"Effects\"\nSlider    (440, 330, 400, 80) 0.75\n" +
-			"Label     (480, 440, 200, 20) \"Interface\"\nSlider    (440, 490, 400, 80) 0\nLabel     (480, 600, 200, 20) \"TTS Voice Number : : 2\"\nSlider    (440, 650, 400, 80) 2\n", "\"Pause Menu\"", "VoiceSpeaker (it)");
+			"Label     (480, 440, 200, 20) \"Interface\"\nSlider    (440, 490, 400, 80) 0\nLabel     (480, 600, 200, 20) \"TTS Voice Number : 2\"\nSlider    (440, 650, 400, 80) 2\n", "\"Pause Menu\"", "VoiceSpeaker (it)");
 	}
 
 	[Fact]
@@ -61,9 +61,9 @@ public class ScreenTests
 	[Fact]
 	public void SevenRightAnswersWinAndTryAgainStartsANewRoundFromTheFirstQuestion()
 	{
-		string output = Run(new[] { ReadAloud }.Concat(Round(7)).Concat(new[] { TryAgain, Play, Flip }).ToArray());
+		string output = Run(new[] { ReadAloud }.Concat(Round(7)).Concat(new[] { TryAgain, About, Back, Play, Flip }).ToArray());
 		InOrder(output, "\"Score: 1/ 1\"", "\"Score: 7/ 7\"", "\"Score: 7/ 9\"", "VoiceSpeaker (en-gb): \"Well Done!You completed the game!You Scored: 7 out of 10\"",
-			"\"You Scored: 7/ 10\"", "Scores Reset", "\"The Road Safety Quiz\"", "\"Score: 0/ 0\"", "\"What does a red traffic light mean?\"");
+			"\"You Scored: 7/ 10\"", "Scores Reset", "\"The Road Safety Quiz\"", "\"About the Game\"", "\"The Road Safety Quiz\"", "\"Score: 0/ 0\"", "\"What does a red traffic light mean?\"");
 	}
 
 	[Fact]

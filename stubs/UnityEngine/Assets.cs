@@ -103,7 +103,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class WWW
+	public class WWW : IDisposable
 	{
 		static HttpClient client = new HttpClient();
 		string url;
@@ -126,6 +126,11 @@ namespace UnityEngine
 				Console.WriteLine("WWW could not fetch " + url + ": " + download.Exception.InnerException.Message);
 			byte[] bytes = download.IsCompletedSuccessfully ? download.Result : new byte[0];
 			return new AudioClip { name = new Uri(url).Segments.Last(), bytes = bytes, type = audioType };
+		}
+
+		public void Dispose()
+		{
+			download = null;
 		}
 	}
 }
