@@ -145,9 +145,8 @@ public class Screen_Details : GenericScreen
 		// Speech is sent only when the screen change lands on this screen with read-aloud on; the
 		// three strings are joined with no separator.
 		if (GameManager.Instance.CurrentScreen == ThisScreen && Player.TTS){
-			string thingToSay = string.Empty;
 			Screen_Details_Data data = Loader.ScreenDataText.DetailsData;
-			thingToSay = data.Title + data.Info + data.DetailedInfo;
+			string thingToSay = data.Title + data.Info + data.DetailedInfo;
 			print("TTS Windows");
 			VoiceSpeaker.Speak(thingToSay);
 		}

@@ -183,13 +183,11 @@ public class Screen_GamePlay : GenericScreen
 				// Compute the placement
 			float markerX = (1280f - LevelProgress.width) / 2f;
 			float markerY = 768 - LevelProgress.height - 40;
-			float newMarkerX = markerX;
-			float newMarkerY = markerY;
 			
 			// The marker moves along the progress texture in proportion to Distance over
 			// LevelLength; a LevelLength of zero puts it at infinity.
-			newMarkerX = (markerX + (LevelProgress.width / (float)Player.LevelLength) * Player.Distance);
-			newMarkerY = (markerY) - (LevelMarker.height/4f);
+			float newMarkerX = (markerX + (LevelProgress.width / (float)Player.LevelLength) * Player.Distance);
+			float newMarkerY = (markerY) - (LevelMarker.height/4f);
 			
 			GUI.DrawTexture(new Rect(markerX, markerY, LevelProgress.width, LevelProgress.height), LevelProgress);
 			GUI.DrawTexture(new Rect(newMarkerX, newMarkerY, LevelMarker.width, LevelMarker.height), LevelMarker);

@@ -104,8 +104,6 @@ public class Screen_Lose : GenericScreen
 		GUI.Label(new Rect((1280 - fontSize2.x) / 2, InfoOffset, fontSize2.x, fontSize2.y), data.Info, LoseInfoTextStyle);
 		
 		// Rebuilt each GUI pass from the current score, so it always shows live values.
-		score = string.Empty;
-		
 		score = data.Score + ": " + Player.Score.ToString() +"/ "+Player.OutOf.ToString();
 		Vector2 fontSize3 = LoseScoreTextStlye.CalcSize(new GUIContent(score));
 		GUI.Label(new Rect((1280 - fontSize3.x) / 2, ScoreOffset, fontSize3.x, fontSize3.y), score, LoseScoreTextStlye);
@@ -157,11 +155,10 @@ public class Screen_Lose : GenericScreen
 		
 		if (GenericScreen.CurrentScreen == GameManager.Screens.Lose && Player.TTS)
 		{
-			string thingToSay = string.Empty;
 			Screen_Lose_Data data = Loader.ScreenDataText.LoseData;
 			
 			// Spoken text uses "out of" where the label shows a slash so it reads naturally aloud.
-			thingToSay = data.Title + data.Info + data.Score + ": " + Player.Score.ToString() + " out of " + Player.OutOf.ToString();
+			string thingToSay = data.Title + data.Info + data.Score + ": " + Player.Score.ToString() + " out of " + Player.OutOf.ToString();
 
 			print("TTS Windows");
 			VoiceSpeaker.Speak(thingToSay);

@@ -126,11 +126,10 @@ public class Screen_Menu : GenericScreen
             if (GUI.Button(new Rect(1100, 20, 64, 54), new GUIContent(ttsoff)))
             {
               
-                string toSay = string.Empty ;
                 Screen_MainMenu_Data mmd = Loader.ScreenDataText.MainMenuData;
                 // Title and instructions are joined with no separator, so "Quiz" and "Pick a card"
                 // become "QuizPick a card".
-                toSay = mmd.Title + mmd.Instructions ;
+                string toSay = mmd.Title + mmd.Instructions ;
 
 
                 print("TTS Windows");
@@ -186,9 +185,8 @@ public class Screen_Menu : GenericScreen
         // the speech button reads.
         if (GameManager.Instance.CurrentScreen == ThisScreen && Player.TTS)
         {
-            string toSay = string.Empty ;
             Screen_MainMenu_Data mmd = Loader.ScreenDataText.MainMenuData;
-            toSay = mmd.Title + mmd.Instructions ;
+            string toSay = mmd.Title + mmd.Instructions ;
 
 
             print("TTS Windows")	;

@@ -79,9 +79,8 @@ public class Screen_Win : GenericScreen
         size = WinInfoTextStyle.CalcSize(new GUIContent(data.Info));
         GUI.Label(new Rect((1280 - size.x) / 2, (float)InfoOffset, size.x, size.y), data.Info, WinInfoTextStyle);
 
-		string scoreText = string.Empty;
 		// With the default text, a score of 7 from 10 reads "You Scored: 7/ 10".
-		scoreText = data.Score + ": " + Player.Score.ToString() + "/ " + Player.OutOf.ToString() ;
+		string scoreText = data.Score + ": " + Player.Score.ToString() + "/ " + Player.OutOf.ToString() ;
 
         size = WinScoreTextStlye.CalcSize(new GUIContent(scoreText));
         GUI.Label(new Rect((1280 - size.x) / 2, (float)ScoreOffset, size.x, size.y), scoreText, WinScoreTextStlye);
@@ -144,9 +143,8 @@ public class Screen_Win : GenericScreen
 
         if (CurrentScreen == GameManager.Screens.Win && Player.TTS)
         {
-            string scenarioToSpeak = string.Empty;
             Screen_Win_Data data = Loader.ScreenDataText.WinData;
-            scenarioToSpeak = data.Title + data.Info + data.Score + ": " + Player.Score.ToString() + " out of " + Player.OutOf.ToString();
+            string scenarioToSpeak = data.Title + data.Info + data.Score + ": " + Player.Score.ToString() + " out of " + Player.OutOf.ToString();
             print("TTS Windows");
             VoiceSpeaker.Speak(scenarioToSpeak);
         }
