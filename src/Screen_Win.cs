@@ -74,16 +74,16 @@ public class Screen_Win : GenericScreen
         Vector2 size = WinTitleTextStyle.CalcSize(new GUIContent(data.Title));
         // CalcSize measures the text so each label is centred on the 1280-wide layout. A 300 px
         // title starts at x = 490.
-        GUI.Label(new Rect((1280 - size.x) / 2, (float)TitleOffset, size.x, size.y), data.Title, WinTitleTextStyle);
+        GUI.Label(new Rect((1280 - size.x) / 2, TitleOffset, size.x, size.y), data.Title, WinTitleTextStyle);
 
         size = WinInfoTextStyle.CalcSize(new GUIContent(data.Info));
-        GUI.Label(new Rect((1280 - size.x) / 2, (float)InfoOffset, size.x, size.y), data.Info, WinInfoTextStyle);
+        GUI.Label(new Rect((1280 - size.x) / 2, InfoOffset, size.x, size.y), data.Info, WinInfoTextStyle);
 
 		// With the default text, a score of 7 from 10 reads "You Scored: 7/ 10".
 		string scoreText = data.Score + ": " + Player.Score.ToString() + "/ " + Player.OutOf.ToString() ;
 
         size = WinScoreTextStlye.CalcSize(new GUIContent(scoreText));
-        GUI.Label(new Rect((1280 - size.x) / 2, (float)ScoreOffset, size.x, size.y), scoreText, WinScoreTextStlye);
+        GUI.Label(new Rect((1280 - size.x) / 2, ScoreOffset, size.x, size.y), scoreText, WinScoreTextStlye);
 
 
         #region Main Replay Button
