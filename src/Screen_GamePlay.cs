@@ -104,13 +104,13 @@ public class Screen_GamePlay : GenericScreen
 
 		GUI.Label(new Rect(30, 20, 200, 20), data.ScoreText+": " + Player.Score +"/ "+Player.OutOf, ScoreTextStyle);
 
-		GUIContent content2 = new GUIContent(string.Empty, PauseButton);
-		if (GUI.Button(new Rect(1196, 20, LifeTextureWidth, LifeTextureWidth), content2, LivesTextStyle))
+		GUIContent pauseContent = new GUIContent(string.Empty, PauseButton);
+		if (GUI.Button(new Rect(1196, 20, LifeTextureWidth, LifeTextureWidth), pauseContent, LivesTextStyle))
 		{
 			GameManager.Instance.CurrentScreen = GameManager.Screens.Pause;
 		}
 
-		GUIContent content3 = new GUIContent(string.Empty, ttson);
+		GUIContent ttsContent = new GUIContent(string.Empty, ttson);
 				
 		// The toggle textures are reloaded from Resources on every GUI pass, replacing any
 		// assigned in the inspector.
@@ -122,10 +122,10 @@ public class Screen_GamePlay : GenericScreen
 		if (Player.TTS)
 			if (GUI.Button(new Rect(1100, 20, 64, 54), new GUIContent(ttson)))
 			{
-				content3 = new GUIContent(string.Empty, ttsoff);
+				ttsContent = new GUIContent(string.Empty, ttsoff);
 				Player.TTS = false;
 
-				GUI.Button(new Rect(1196, 20, LifeTextureWidth, LifeTextureWidth), content3, LivesTextStyle);
+				GUI.Button(new Rect(1196, 20, LifeTextureWidth, LifeTextureWidth), ttsContent, LivesTextStyle);
 				print("1");
 				print("TTS Windows");
 				VoiceSpeaker.Speak(" ");
@@ -136,8 +136,8 @@ public class Screen_GamePlay : GenericScreen
 		if (!Player.TTS)
 			if (GUI.Button(new Rect(1100, 20, 64, 54), new GUIContent(ttsoff)))
 			{
-				content3 = new GUIContent(string.Empty, ttson);
-				GUI.Button(new Rect(1196, 20, LifeTextureWidth, LifeTextureWidth), content3, LivesTextStyle);
+				ttsContent = new GUIContent(string.Empty, ttson);
+				GUI.Button(new Rect(1196, 20, LifeTextureWidth, LifeTextureWidth), ttsContent, LivesTextStyle);
 			
 				Player.TTS = true;
 				print("2");
@@ -146,12 +146,12 @@ public class Screen_GamePlay : GenericScreen
 				// CrossTickOn picks which scenario side's text is read when read-aloud is turned
 				// on.
 				if (Player.CrossTickOn) { 
-					SmartTextMesh tm1 = GameObject.Find ("ScenarioBack").GetComponent<SmartTextMesh> ();
-					scenarioToSpeak = tm1.UnwrappedText;
+					SmartTextMesh backMesh = GameObject.Find ("ScenarioBack").GetComponent<SmartTextMesh> ();
+					scenarioToSpeak = backMesh.UnwrappedText;
 					VoiceSpeaker.Speak(scenarioToSpeak);
 				} else {
-					SmartTextMesh tm2 = GameObject.Find ("ScenarioFront").GetComponent<SmartTextMesh> ();
-					scenarioToSpeak = tm2.UnwrappedText;
+					SmartTextMesh frontMesh = GameObject.Find ("ScenarioFront").GetComponent<SmartTextMesh> ();
+					scenarioToSpeak = frontMesh.UnwrappedText;
 					VoiceSpeaker.Speak(scenarioToSpeak);
 				}
 			}

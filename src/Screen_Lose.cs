@@ -97,23 +97,23 @@ public class Screen_Lose : GenericScreen
 		
 		base.OnCustomGUI();
 		
-		Vector2 fontSize1 = LoseTitleTextStyle.CalcSize(new GUIContent(data.Title));
-		GUI.Label(new Rect((1280 - fontSize1.x) / 2, TitleOffset, fontSize1.x, fontSize1.y), data.Title, LoseTitleTextStyle);
+		Vector2 titleSize = LoseTitleTextStyle.CalcSize(new GUIContent(data.Title));
+		GUI.Label(new Rect((1280 - titleSize.x) / 2, TitleOffset, titleSize.x, titleSize.y), data.Title, LoseTitleTextStyle);
 		
-		Vector2 fontSize2 = LoseInfoTextStyle.CalcSize(new GUIContent(data.Info));
-		GUI.Label(new Rect((1280 - fontSize2.x) / 2, InfoOffset, fontSize2.x, fontSize2.y), data.Info, LoseInfoTextStyle);
+		Vector2 infoSize = LoseInfoTextStyle.CalcSize(new GUIContent(data.Info));
+		GUI.Label(new Rect((1280 - infoSize.x) / 2, InfoOffset, infoSize.x, infoSize.y), data.Info, LoseInfoTextStyle);
 		
 		// Rebuilt each GUI pass from the current score, so it always shows live values.
 		score = data.Score + ": " + Player.Score.ToString() +"/ "+Player.OutOf.ToString();
-		Vector2 fontSize3 = LoseScoreTextStlye.CalcSize(new GUIContent(score));
-		GUI.Label(new Rect((1280 - fontSize3.x) / 2, ScoreOffset, fontSize3.x, fontSize3.y), score, LoseScoreTextStlye);
+		Vector2 scoreSize = LoseScoreTextStlye.CalcSize(new GUIContent(score));
+		GUI.Label(new Rect((1280 - scoreSize.x) / 2, ScoreOffset, scoreSize.x, scoreSize.y), score, LoseScoreTextStlye);
 		
 						//x placement
 		float buttonX = (1280f - LoseButton.width) / 2f;	
 		
 				//Replay Button
-		GUIContent content7 = new GUIContent(data.ReplayButton, "Button 1");
-		if (GUI.Button(new Rect(buttonX, Button1Offset, LoseButton.width, LoseButton.height), content7, LoseButtonTextStlye))
+		GUIContent replayContent = new GUIContent(data.ReplayButton, "Button 1");
+		if (GUI.Button(new Rect(buttonX, Button1Offset, LoseButton.width, LoseButton.height), replayContent, LoseButtonTextStlye))
 		{
 			print ("Scores Reset");
 			// Replay clears the score, answered count and in-play flag before returning to the main menu.
@@ -125,8 +125,8 @@ public class Screen_Lose : GenericScreen
 			GameManager.Instance.CurrentScreen = GameManager.Screens.MainMenu;
 		}
 
-				GUIContent content8 = new GUIContent(data.QuitButton, "Button 2");
-		if (GUI.Button(new Rect(buttonX, Button2Offset, LoseButton.width, LoseButton.height), content8, LoseButtonTextStlye))
+				GUIContent quitContent = new GUIContent(data.QuitButton, "Button 2");
+		if (GUI.Button(new Rect(buttonX, Button2Offset, LoseButton.width, LoseButton.height), quitContent, LoseButtonTextStlye))
 		{
 
 			AudioManager.Instance.SetInterfaceAudioSource("ButtonPressed");

@@ -96,7 +96,7 @@ public class Screen_Menu : GenericScreen
 
 
 
-        GUIContent ttson1 = new GUIContent(string.Empty, ttson);
+        GUIContent ttsContent = new GUIContent(string.Empty, ttson);
 
         ttson = (Texture2D)Resources.Load("ttson");
         ttsoff = (Texture2D)Resources.Load("ttsoff");
@@ -108,11 +108,11 @@ public class Screen_Menu : GenericScreen
 
             if (GUI.Button(new Rect(1100, 20, 64, 54), new GUIContent(ttson)))
             {
-                ttson1 = new GUIContent(string.Empty, ttsoff);
+                ttsContent = new GUIContent(string.Empty, ttsoff);
 
 				Player.TTS = false;
 
-				GUI.Button(new Rect(1100 + 96, 20, LifeTextureWidth , LifeTextureWidth), ttson1, LivesTextStyle);
+				GUI.Button(new Rect(1100 + 96, 20, LifeTextureWidth , LifeTextureWidth), ttsContent, LivesTextStyle);
 
                 print("1");
                 
@@ -135,9 +135,9 @@ public class Screen_Menu : GenericScreen
                 print("TTS Windows");
                 VoiceSpeaker.Speak(toSay);
 
-                ttson1 = new GUIContent(string.Empty, ttson);
+                ttsContent = new GUIContent(string.Empty, ttson);
 
-                GUI.Button(new Rect(1100 + 96, 20, LifeTextureWidth, LifeTextureWidth), ttson1, LivesTextStyle);
+                GUI.Button(new Rect(1100 + 96, 20, LifeTextureWidth, LifeTextureWidth), ttsContent, LivesTextStyle);
 				Player.TTS = true;
 
 

@@ -91,8 +91,8 @@ public class Screen_Win : GenericScreen
         // Get postition to center
         float centerX = ((1280f - WinButton.width) / 2f);
 
-        GUIContent TryAgainIcon = new GUIContent(data.ReplayButton, "Button 1");
-        if (GUI.Button(new Rect(centerX, Button1Offset, WinButton.width, WinButton.height), TryAgainIcon, WinButtonTextStlye))
+        GUIContent tryAgainIcon = new GUIContent(data.ReplayButton, "Button 1");
+        if (GUI.Button(new Rect(centerX, Button1Offset, WinButton.width, WinButton.height), tryAgainIcon, WinButtonTextStlye))
         {
 				print ("Scores Reset");
 				// Score, count and the in-play flag are cleared before returning to the menu, so the
