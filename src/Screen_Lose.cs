@@ -116,7 +116,8 @@ public class Screen_Lose : GenericScreen
 		if (GUI.Button(new Rect(buttonX, Button1Offset, LoseButton.width, LoseButton.height), replayContent, LoseButtonTextStlye))
 		{
 			print ("Scores Reset");
-			// Replay clears the score, answered count and in-play flag before returning to the main menu.
+			// Replay clears the score, answered count and in-play flag before returning to the main
+			// menu.
 			Player.Score = 0;
 			Player.OutOf = 0;
 			Player.InPlay = false;

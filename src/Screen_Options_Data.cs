@@ -9,7 +9,7 @@ public class Screen_Options_Data{
 	public string InterfaceTitle = "Interface";
 	
 	/// <summary>
-	/// The Options screen appends " : " and the selected voice number to this label.
+	/// The Options screen appends a space and the selected voice number to this label.
 	/// </summary>
 	public string TTSVoice = "TTS Voice Number :";
 	
